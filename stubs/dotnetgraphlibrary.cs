@@ -69,11 +69,12 @@ namespace dotnetgraphlibrary {
     }
 
     public static void Draw_Circle(int x, int y, int radius, Color_Type c, bool filled) {
+      var box = new Rectangle(x - radius, y - radius, 2 * radius, 2 * radius);
       draw(g => {
         if (filled) {
-          g.FillEllipse(new SolidBrush(colour(c)), x - radius, y - radius, 2 * radius, 2 * radius);
+          g.FillEllipse(new SolidBrush(colour(c)), box);
         } else {
-          g.DrawEllipse(new Pen(colour(c)), x - radius, y - radius, 2 * radius, 2 * radius);
+          g.DrawEllipse(new Pen(colour(c)), box);
         }
       });
     }

@@ -91,11 +91,15 @@ public class Steps : IDisposable {
     }
   }
 
-  Form Up_to_the_dialog() {
+  void Up_to_the_circles() {
     run.Click(MouseButtons.Left);
     Run.Until(() => run.Pixel(2, 150) == colour_17);
     run.Click(MouseButtons.Right);
     Run.Until(() => run.Pixel(210, 155) == yellow);
+  }
+
+  Form Up_to_the_dialog() {
+    Up_to_the_circles();
     run.Click(MouseButtons.Left);
     return run.Dialog();
   }
@@ -115,10 +119,8 @@ public class Steps : IDisposable {
 
   [Fact]
   public void Right_click_draws_the_circles() {
-    run.Click(MouseButtons.Left);
-    Run.Until(() => run.Pixel(2, 150) == colour_17);
-    run.Click(MouseButtons.Right);
-    Assert.True(Run.Until(() => run.Pixel(210, 155) == yellow));
+    Up_to_the_circles();
+    Assert.Equal(yellow, run.Pixel(210, 155));
     Assert.Equal(new[] { red, yellow, green, black, light_cyan }, new[] { run.Pixel(5, 5), run.Pixel(5, 295), run.Pixel(395, 5), run.Pixel(395, 295), run.Pixel(2, 150) });
   }
 
