@@ -61,11 +61,11 @@ class MyType {
         b = ada_runtime_pkg.prompt_dialog(emotion, false)._deep_clone();
       }
 
-      // Replays until the counter a equals b, so the loop runs b times when b is a non-negative
-      // whole number. A zero answer skips the loop; a negative or fractional answer never matches
-      // a, so the loop does not end on its own.
+      // Replays until the counter a reaches b, so the loop runs b times when b is a non-negative
+      // whole number. A zero or negative answer skips the loop; a fractional answer is reached
+      // at the next whole number above it.
       while (true) {
-        if (numbers_pkg.Oeq(a, b)) {
+        if (numbers_pkg.Oge(a, b)) {
           break;
         }
         // Each pass first clears to the same background as the first drawing, so every replay

@@ -34,6 +34,10 @@ namespace numbers {
       return left.text != null || right.text != null ? left.text == right.text : left.number == right.number;
     }
 
+    public static bool Oge(value left, value right) {
+      return left.number >= right.number;
+    }
+
     public static value Oadd(value left, value right) {
       return make_value(left.number + right.number);
     }

@@ -153,11 +153,12 @@ public class Steps : IDisposable {
     Assert.False(Run.Until(() => run.Pixel(2, 150) != white, 1));
   }
 
-  [Fact]
-  public void Rules_an_answer_of_0_skips_the_replay() {
-    run.Answer(Up_to_the_dialog(), "0");
+  // 0 and less skip the replay; a fraction replays up to the next whole number, here once.
+  [Theory, InlineData("0", colour_17), InlineData("-1", colour_17), InlineData("0.5", yellow)]
+  public void Rules_the_replay_ends_for_any_number(string answer, int centre) {
+    run.Answer(Up_to_the_dialog(), answer);
     Assert.True(Run.Until(() => run.Shows(black, 80, 20)));
-    Assert.Equal(colour_17, run.Pixel(210, 155));
+    Assert.Equal(centre, run.Pixel(210, 155));
   }
 
   [Fact]
