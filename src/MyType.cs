@@ -54,11 +54,11 @@ class MyType {
       // b is set here only to have a value before the prompt replaces it.
       b = numbers_pkg.make_value((double)(0))._deep_clone();
       {
-        string emotion;
-        emotion = ((numbers_pkg.string_of(numbers_pkg.make_string_value("¿Cuantas veces deseas repetir esta animación?"))));
+        string prompt;
+        prompt = ((numbers_pkg.string_of(numbers_pkg.make_string_value("¿Cuantas veces deseas repetir esta animación?"))));
         // The answer is read as a number, and the loop compares against it as given, with no check
         // on its range or sign.
-        b = ada_runtime_pkg.prompt_dialog(emotion, false)._deep_clone();
+        b = ada_runtime_pkg.prompt_dialog(prompt, false)._deep_clone();
       }
 
       // Replays until the counter a reaches b, so the loop runs b times when b is a non-negative
