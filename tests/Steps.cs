@@ -12,7 +12,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class Steps : IDisposable {
-  const int black = 0x000000, green = 0x00AA00, red = 0xAA0000, light_cyan = 0x55FFFF, yellow = 0xFFFF55, white = 0xFFFFFF, colour_17 = 0xFFC0CB;
+  const int black = 0x000000, green = 0x00AA00, red = 0xAA0000, light_cyan = 0x55FFFF, yellow = 0xFFFF55, white = 0xFFFFFF, pink = 0xFFC0CB;
   readonly Run run = new Run();
 
   class Run {
@@ -93,7 +93,7 @@ public class Steps : IDisposable {
 
   void Up_to_the_circles() {
     run.Click(MouseButtons.Left);
-    Run.Until(() => run.Pixel(2, 150) == colour_17);
+    Run.Until(() => run.Pixel(2, 150) == pink);
     run.Click(MouseButtons.Right);
     Run.Until(() => run.Pixel(210, 155) == yellow);
   }
@@ -111,9 +111,9 @@ public class Steps : IDisposable {
   }
 
   [Fact]
-  public void Left_click_clears_to_colour_17_with_green_text() {
+  public void Left_click_clears_to_pink_with_green_text() {
     run.Click(MouseButtons.Left);
-    Assert.True(Run.Until(() => run.Pixel(2, 150) == colour_17));
+    Assert.True(Run.Until(() => run.Pixel(2, 150) == pink));
     Assert.True(run.Shows(green, 165, 100));
   }
 
@@ -128,7 +128,7 @@ public class Steps : IDisposable {
   public void Left_click_asks_how_many_times() {
     var dialog = Up_to_the_dialog();
     Assert.Contains("¿Cuantas veces deseas repetir esta animación?", run.On(dialog, () => dialog.Controls.Cast<Control>().Select(c => c.Text).ToArray()));
-    Assert.Equal(colour_17, run.Pixel(210, 155));
+    Assert.Equal(pink, run.Pixel(210, 155));
   }
 
   [Fact]
@@ -148,21 +148,21 @@ public class Steps : IDisposable {
   }
 
   [Fact]
-  public void Rules_a_right_click_awaiting_a_left_one_changes_nothing() {
+  public void A_right_click_awaiting_a_left_one_changes_nothing() {
     run.Click(MouseButtons.Right);
     Assert.False(Run.Until(() => run.Pixel(2, 150) != white, 1));
   }
 
   // 0 and less skip the replay; a fraction replays up to the next whole number, here once.
-  [Theory, InlineData("0", colour_17), InlineData("-1", colour_17), InlineData("0.5", yellow)]
-  public void Rules_the_replay_ends_for_any_number(string answer, int centre) {
+  [Theory, InlineData("0", pink), InlineData("-1", pink), InlineData("0.5", yellow)]
+  public void The_replay_ends_for_any_number(string answer, int centre) {
     run.Answer(Up_to_the_dialog(), answer);
     Assert.True(Run.Until(() => run.Shows(black, 80, 20)));
     Assert.Equal(centre, run.Pixel(210, 155));
   }
 
   [Fact]
-  public void Rules_a_non_number_answer_leaves_the_dialog_open() {
+  public void A_non_number_answer_leaves_the_dialog_open() {
     var dialog = Up_to_the_dialog();
     run.Answer(dialog, "abc");
     Assert.False(Run.Until(() => !run.On(dialog, () => dialog.Visible), 1));
