@@ -30,10 +30,6 @@ namespace numbers {
       return v.text ?? v.number.ToString(CultureInfo.InvariantCulture);
     }
 
-    public static bool Oeq(value left, value right) {
-      return left.text != null || right.text != null ? left.text == right.text : left.number == right.number;
-    }
-
     public static bool Oge(value left, value right) {
       return left.number >= right.number;
     }
