@@ -41,9 +41,9 @@ namespace dotnetgraphlibrary {
     }
 
     // Handles the window's events; if the user has closed the window, the program ends.
-    static void pump(Form w) {
+    static void pump() {
       Application.DoEvents();
-      if (w.IsDisposed) {
+      if (window.IsDisposed) {
         Environment.Exit(0);
       }
       Thread.Sleep(10);
@@ -80,21 +80,19 @@ namespace dotnetgraphlibrary {
     }
 
     public static void Wait_For_Mouse_Button(Mouse_Button button) {
-      var w = window;
       var wanted = button == Mouse_Button.Left_Button ? MouseButtons.Left : MouseButtons.Right;
-      w.pressed = MouseButtons.None;
-      while (w.pressed != wanted) {
-        pump(w);
+      window.pressed = MouseButtons.None;
+      while (window.pressed != wanted) {
+        pump();
       }
     }
 
     public static void Wait_For_Key() {
-      var w = window;
-      w.key_pressed = false;
+      window.key_pressed = false;
       // The window takes the keys back, from the dialog that may have had them.
-      w.Focus();
-      while (!w.key_pressed) {
-        pump(w);
+      window.Focus();
+      while (!window.key_pressed) {
+        pump();
       }
     }
 
